@@ -201,5 +201,24 @@ namespace 插件清理
             batchFilePaths[3] = global::System.Windows.Forms.Application.StartupPath + @"\启动没有系统工具.BAT";
             batchFilePaths[4] = global::System.Windows.Forms.Application.StartupPath + @"\启动没有阅读小说.BAT";
         }
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void Button1_Click(object sender, global::System.EventArgs e)
+        {
+            foreach (string batchFilePath in batchFilePaths)
+            {
+                if (global::System.IO.File.Exists(batchFilePath))
+                {
+                    var startInfo = new global::System.Diagnostics.ProcessStartInfo(batchFilePath) { UseShellExecute = false, CreateNoWindow = true };
+                    using (var process = global::System.Diagnostics.Process.Start(startInfo))
+                    {
+                        process.WaitForExit();
+                    }
+                }
+
+                ProgressBar1.Increment(1);
+                ProgressBar1.Refresh();
+            }
+        }
     }
 }

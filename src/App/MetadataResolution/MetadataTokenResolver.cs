@@ -1,0 +1,12 @@
+namespace App.MetadataResolution
+{
+    internal static class MetadataTokenResolver
+    {
+        // Gives the handle of the type that a metadata token of this assembly names.
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static global::System.RuntimeTypeHandle u7VA5eOy6owyn(int token)
+        {
+            return typeof(global::App.MetadataResolution.MetadataTokenResolver).Module.ResolveType(token).TypeHandle;
+        }
+    }
+}
