@@ -189,7 +189,7 @@ namespace 插件清理
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Form1_Load(object e, global::System.EventArgs o)
+        private void Form1_Load(object sender, global::System.EventArgs e)
         {
             Text = "自动清理跨平台插件";
             Button1.Text = "立即清理";
