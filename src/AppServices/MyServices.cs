@@ -130,15 +130,13 @@ namespace AppServices
                     global::AppServices.MyServices.MyFormsCollection.formsBeingCreated.Add(typeof(TForm), null);
                     try
                     {
-                        global::System.String _ = default;
                         try
                         {
                             return new TForm();
                         }
                         catch (global::System.Reflection.TargetInvocationException ex) when (SetProjectError(ex) && ex.InnerException != null)
                         {
-                            _ = global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::K8cOTMZ4uB297yIftH.dbhMj2qIym9Pns03bG.tk0hPEpd6(134), new[] { ex.InnerException.Message });
-                            throw new global::System.InvalidOperationException(_, ex.InnerException);
+                            throw new global::System.InvalidOperationException(global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::K8cOTMZ4uB297yIftH.dbhMj2qIym9Pns03bG.tk0hPEpd6(134), new[] { ex.InnerException.Message }), ex.InnerException);
                         }
                     }
                     finally
@@ -155,10 +153,7 @@ namespace AppServices
             private void DisposeFormInstance<TForm>(ref TForm instance) where TForm : global::System.Windows.Forms.Form
             {
                 instance.Dispose();
-                ref TForm target = ref instance;
-                TForm cleared;
-                cleared = default;
-                target = cleared;
+                instance = default;
             }
 
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -249,10 +244,7 @@ namespace AppServices
             [global::System.Diagnostics.DebuggerHidden()]
             private void DisposeInstance<T>(ref T instance)
             {
-                ref T target = ref instance;
-                T cleared;
-                cleared = default;
-                target = cleared;
+                instance = default;
             }
 
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
