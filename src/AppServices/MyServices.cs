@@ -181,7 +181,7 @@ namespace AppServices
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal global::System.Type GetFormType()
             {
-                return global::System.Type.GetTypeFromHandle(global::App.MetadataResolution.MetadataTokenResolver.u7VA5eOy6owyn(33554438));
+                return global::System.Type.GetTypeFromHandle(global::App.MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(33554438));
             }
 
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -217,7 +217,7 @@ namespace AppServices
             [global::System.Diagnostics.DebuggerHidden()]
             internal global::System.Type GetWebServiceType()
             {
-                return global::System.Type.GetTypeFromHandle(global::App.MetadataResolution.MetadataTokenResolver.u7VA5eOy6owyn(33554439));
+                return global::System.Type.GetTypeFromHandle(global::App.MetadataResolution.MetadataTokenResolver.ResolveTypeHandle(33554439));
             }
 
             [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
