@@ -96,7 +96,7 @@ namespace AppServices
 
                     if (value != null)
                     {
-                        throw new global::System.ArgumentException(global::K8cOTMZ4uB297yIftH.dbhMj2qIym9Pns03bG.tk0hPEpd6(0));
+                        throw new global::System.ArgumentException(global::App.HiddenStrings.StringTable.GetString(0));
                     }
 
                     this.DisposeFormInstance(ref this.CachedForm1);
@@ -119,7 +119,7 @@ namespace AppServices
                     {
                         if (global::AppServices.MyServices.MyFormsCollection.formsBeingCreated.ContainsKey(typeof(TForm)))
                         {
-                            throw new global::System.InvalidOperationException(global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::K8cOTMZ4uB297yIftH.dbhMj2qIym9Pns03bG.tk0hPEpd6(74), new string[0]));
+                            throw new global::System.InvalidOperationException(global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::App.HiddenStrings.StringTable.GetString(74), new string[0]));
                         }
                     }
                     else
@@ -136,7 +136,7 @@ namespace AppServices
                         }
                         catch (global::System.Reflection.TargetInvocationException ex) when (SetProjectError(ex) && ex.InnerException != null)
                         {
-                            throw new global::System.InvalidOperationException(global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::K8cOTMZ4uB297yIftH.dbhMj2qIym9Pns03bG.tk0hPEpd6(134), new[] { ex.InnerException.Message }), ex.InnerException);
+                            throw new global::System.InvalidOperationException(global::Microsoft.VisualBasic.CompilerServices.Utils.GetResourceString(global::App.HiddenStrings.StringTable.GetString(134), new[] { ex.InnerException.Message }), ex.InnerException);
                         }
                     }
                     finally
